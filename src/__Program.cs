@@ -165,6 +165,15 @@ namespace ticTacToe
                         break;
                     }
 
+                    // A full board with no winning line is a draw.
+                    if (Box[0, 0] != "0" && Box[0, 1] != "0" && Box[0, 2] != "0" && Box[1, 0] != "0" && Box[1, 1] != "0" &&
+                        Box[1, 2] != "0" && Box[2, 0] != "0" && Box[2, 1] != "0" && Box[2, 2] != "0")
+                    {
+                        System.Console.WriteLine("Draw!");
+                        Console.ReadKey();
+                        break;
+                    }
+
                     // Both values are overwritten by the prompts below before use.
                     int x = 0;
                     int y = 0;
@@ -180,14 +189,20 @@ namespace ticTacToe
 
                     System.Console.WriteLine("Enter the position where you want to put your sign on x-axis");
                     // x is the first array index, which is the row in the printed grid.
-                    // Convert.ToInt32 returns 0 for a null line (end of input) and throws
-                    // FormatException for non-numeric text. Values outside 0..2 throw
-                    // IndexOutOfRangeException at the occupancy check.
-                    x = Convert.ToInt32(Console.ReadLine());
+                    // A null line (end of input) counts as 0.
+                    bool number = int.TryParse(Console.ReadLine() ?? "0", out x);
                     System.Console.WriteLine("Enter the position where you want to put your sign on y-axis");
                     // y is the second index, the column in the printed grid, and follows the same
                     // parsing rules as x.
-                    y = Convert.ToInt32(Console.ReadLine());
+                    number &= int.TryParse(Console.ReadLine() ?? "0", out y);
+
+                    // Text that is not a number, or a number outside 0..2, is refused and the
+                    // board is shown again.
+                    if (!number || x < 0 || x > 2 || y < 0 || y > 2)
+                    {
+                        System.Console.WriteLine("Please enter a number from 0 to 2.");
+                        continue;
+                    }
 
                     // An occupied cell ends only the current game. The outer loop then starts a
                     // new one.
@@ -205,76 +220,88 @@ namespace ticTacToe
 
 
                     // The chain reads the whole board rather than the last move, so the first
-                    // listed cell holding an X decides the reply on every turn. Reordering the
+                    // listed cell holding an X with a free reply cell decides the reply. Reordering the
                     // branches changes the computer's moves.
-                    if (Box[1, 1] == "X")
+                    if (Box[1, 1] == "X" && Box[0, 0] == "0")
                     {
                         Box[0, 0] = "Y";
                     }
-                    else if (Box[0, 0] == "X")
+                    else if (Box[0, 0] == "X" && Box[1, 1] == "0")
                     {
                         Box[1, 1] = "Y";
                     }
-                    else if (Box[2, 2] == "X")
+                    else if (Box[2, 2] == "X" && Box[1, 1] == "0")
                     {
                         Box[1, 1] = "Y";
                     }
-                    else if (Box[0, 1] == "X")
+                    else if (Box[0, 1] == "X" && Box[0, 2] == "0")
                     {
                         Box[0, 2] = "Y";
                     }
-                    else if (Box[0, 2] == "X")
+                    else if (Box[0, 2] == "X" && Box[0, 1] == "0")
                     {
                         Box[0, 1] = "Y";
                     }
-                    else if (Box[1, 0] == "X")
+                    else if (Box[1, 0] == "X" && Box[0, 2] == "0")
                     {
                         Box[0, 2] = "Y";
                     }
-                    else if (Box[0, 2] == "X")
+                    else if (Box[0, 2] == "X" && Box[1, 0] == "0")
                     {
                         Box[1, 0] = "Y";
                     }
-                    else if (Box[1, 1] == "X")
+                    else if (Box[1, 1] == "X" && Box[1, 0] == "0")
                     {
                         Box[1, 0] = "Y";
                     }
-                    else if (Box[1, 0] == "X")
+                    else if (Box[1, 0] == "X" && Box[1, 1] == "0")
                     {
                         Box[1, 1] = "Y";
                     }
-                    else if (Box[1, 1] == "X")
+                    else if (Box[1, 1] == "X" && Box[1, 2] == "0")
                     {
                         Box[1, 2] = "Y";
                     }
-                    else if (Box[1, 2] == "X")
+                    else if (Box[1, 2] == "X" && Box[1, 1] == "0")
                     {
                         Box[1, 1] = "Y";
                     }
-                    else if (Box[2, 0] == "X")
+                    else if (Box[2, 0] == "X" && Box[1, 2] == "0")
                     {
                         Box[1, 2] = "Y";
                     }
-                    else if (Box[1, 2] == "X")
+                    else if (Box[1, 2] == "X" && Box[2, 0] == "0")
                     {
                         Box[2, 0] = "Y";
                     }
-                    else if (Box[2, 0] == "X")
+                    else if (Box[2, 0] == "X" && Box[2, 1] == "0")
                     {
                         Box[2, 1] = "Y";
                     }
-                    else if (Box[2, 1] == "X")
+                    else if (Box[2, 1] == "X" && Box[2, 0] == "0")
                     {
                         Box[2, 0] = "Y";
                     }
-                    else if (Box[2, 1] == "X")
+                    else if (Box[2, 1] == "X" && Box[2, 2] == "0")
                     {
                         Box[2, 2] = "Y";
                     }
-                    else if (Box[2, 2] == "X")
+                    else if (Box[2, 2] == "X" && Box[2, 1] == "0")
                     {
                         Box[2, 1] = "Y";
 
+                    }
+                    else
+                    {
+                        // No listed reply cell is free, so the first empty cell takes the reply.
+                        for (int i = 0; i < 9; i++)
+                        {
+                            if (Box[i / 3, i % 3] == "0")
+                            {
+                                Box[i / 3, i % 3] = "Y";
+                                break;
+                            }
+                        }
                     }
 
                 }

@@ -38,12 +38,16 @@ public class GameTests
         Assert.Contains("0|0|0\n-----\n0|0|0\n-----\n0|0|0", beforePrompt);
     }
 
-    [Fact]
-    public void TurnPlacesXAndTheComputerReplies()
+    // The later cases: a taken reply cell falls to the next listed reply, or to the first
+    // empty cell; text and numbers outside 0..2 are asked again.
+    [Theory]
+    [InlineData("0\n1\n", "\n0|X|Y\n-----\n0|0|0\n-----\n0|0|0")]
+    [InlineData("1\n1\n2\n2\n", "\nY|0|0\n-----\nY|X|0\n-----\n0|0|X")]
+    [InlineData("0\n0\n0\n1\n1\n0\n", "\nX|X|Y\n-----\nX|Y|Y\n-----\n0|0|0")]
+    [InlineData("x\n0\n0\n3\n0\n1\n", "\n0|X|Y\n-----\n0|0|0\n-----\n0|0|0")]
+    public void TurnPlacesXAndTheComputerReplies(string moves, string board)
     {
-        string output = Play("0\n1\n");
-
-        Assert.Contains("\n0|X|Y\n-----\n0|0|0\n-----\n0|0|0", output);
+        Assert.Contains(board, Play(moves));
     }
 
     [Theory]
