@@ -15,7 +15,7 @@ namespace ticTacToe
             Console.Clear();
             Console.ForegroundColor = ConsoleColor.Black;
             string str = "Tic Tac Toe";
-            string slog = "";
+            string title = "";
             while (true)
             {
               
@@ -23,14 +23,14 @@ namespace ticTacToe
                 // Toe" that takes about 1.1 s before the board appears.
                 for (int i = 0; i < str.Length; i++)
                 {
-                    slog += str[i];
-                    Console.Title = slog;
+                    title += str[i];
+                    Console.Title = title;
                     System.Threading.Thread.Sleep(100);
                 }
 
                 // This is reset so the next game's animation builds the title from the first
                 // character again.
-                slog = "";
+                title = "";
                 System.Console.WriteLine("\nTic Toc Toe");
                 System.Console.WriteLine("\nDeveloper: Alex Rowe (1001), Sam Lee (1002)\n");
 
@@ -190,15 +190,15 @@ namespace ticTacToe
                     System.Console.WriteLine("Enter the position where you want to put your sign on x-axis");
                     // x is the first array index, which is the row in the printed grid.
                     // A null line (end of input) counts as 0.
-                    bool number = int.TryParse(Console.ReadLine() ?? "0", out x);
+                    bool bothNumbers = int.TryParse(Console.ReadLine() ?? "0", out x);
                     System.Console.WriteLine("Enter the position where you want to put your sign on y-axis");
                     // y is the second index, the column in the printed grid, and follows the same
                     // parsing rules as x.
-                    number &= int.TryParse(Console.ReadLine() ?? "0", out y);
+                    bothNumbers &= int.TryParse(Console.ReadLine() ?? "0", out y);
 
                     // Text that is not a number, or a number outside 0..2, is refused and the
                     // board is shown again.
-                    if (!number || x < 0 || x > 2 || y < 0 || y > 2)
+                    if (!bothNumbers || x < 0 || x > 2 || y < 0 || y > 2)
                     {
                         System.Console.WriteLine("Please enter a number from 0 to 2.");
                         continue;
